@@ -1,0 +1,15 @@
+using UnityEngine;
+
+[System.Serializable]
+public enum ControlState {
+	/// <summary>
+	/// Stored as numbers in serialized data; keep values fixed.
+	/// </summary>
+	WaitingForFirstTouch = 0,
+	WaitingForSecondTouch = 1,
+	MovingCharacter = 2,
+	WaitingForMovement = 3,
+	ZoomingCamera = 4,
+	RotatingCamera = 5,
+	WaitingForNoFingers = 6
+}
