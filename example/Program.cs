@@ -18,8 +18,8 @@ static class Program
 			return 2;
 		}
 		if (!Scenes.OpenStage(stage)) {
-			Console.WriteLine("stage " + stage + " did not open: its button opens nothing");
-			Unlocked();
+			Console.WriteLine("stage " + stage + " did not open: " + (Unlocked().Contains(stage) ? "its button opens nothing" : "it is locked, so its button is not shown"));
+			Console.WriteLine("unlocked stages: " + string.Join(", ", Unlocked()));
 			return 0;
 		}
 		Console.WriteLine("stage " + stage + ": " + Scenes.Goals + " goals to score with " + Scenes.Lives + " lives");
@@ -57,7 +57,7 @@ static class Program
 			Console.WriteLine("  man's clip: " + flying + " in flight, " + clip.playing + " after");
 		}
 		Console.WriteLine(ManFire.WinNext ? "stage " + stage + " won" : ManFire.GameFail ? "stage " + stage + " lost" : "stage " + stage + " still in play");
-		Unlocked();
+		Console.WriteLine("unlocked stages: " + string.Join(", ", Unlocked()));
 		return 0;
 	}
 
@@ -73,12 +73,13 @@ static class Program
 		return names.Count == 0 ? "none" : string.Join(", ", names);
 	}
 
-	static void Unlocked()
+	// Stage 1, and those whose LoadStage flag is 1.
+	static List<int> Unlocked()
 	{
 		List<int> open = new List<int> { 1 };
 		for (int n = 2; n <= 36; n++)
 			if ((int)typeof(LoadStage).GetField("level" + n + "go").GetValue(null) == 1)
 				open.Add(n);
-		Console.WriteLine("unlocked stages: " + string.Join(", ", open));
+		return open;
 	}
 }

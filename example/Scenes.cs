@@ -128,7 +128,7 @@ public static class Scenes
 		goal.collider.isTrigger = true;
 	}
 
-	static GameObject Make(string name, Vector3 position, params Type[] components)
+	public static GameObject Make(string name, Vector3 position, params Type[] components)
 	{
 		GameObject go = new GameObject(name);
 		go.transform.position = position;
