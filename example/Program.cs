@@ -18,7 +18,7 @@ static class Program
 			return 2;
 		}
 		if (!Scenes.OpenStage(stage)) {
-			Console.WriteLine("stage " + stage + " did not open: " + (Unlocked().Contains(stage) ? "its button opens nothing" : "it is locked, so its button is not shown"));
+			Console.WriteLine("stage " + stage + " did not open: it is locked, so its button is not shown");
 			Console.WriteLine("unlocked stages: " + string.Join(", ", Unlocked()));
 			return 0;
 		}

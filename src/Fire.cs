@@ -53,7 +53,7 @@ public class Fire : MonoBehaviour
 		        		focusObj = hit.transform.gameObject;              
 		        }else return;
 		}
-		else if(Input.GetMouseButtonUp(0) || Input.touchCount >0 && Input.GetTouch(0).phase == TouchPhase.Ended)
+		else if(focusObj && (Input.GetMouseButtonUp(0) || Input.touchCount >0 && Input.GetTouch(0).phase == TouchPhase.Ended))
 		{
 		  //clear the focus object
 		  focusObj = null;

@@ -17,8 +17,8 @@ public class Follow : MonoBehaviour
 	public bool OK;
 	
 	/// <summary>
-	/// Each physics step, yaw eases toward the target's yaw, and the camera is then placed distance
-	/// units behind the target, looking at it.
+	/// Each physics step, yaw eases toward the target's yaw and height toward height above it, and
+	/// the camera is then placed distance units behind the target, looking at it.
 	/// </summary>
 	public void FixedUpdate ()
 	{
@@ -47,6 +47,8 @@ public class Follow : MonoBehaviour
 	transform.position = target.position;
 
 	transform.position -= currentRotation * Vector3.forward * distance;
+
+	transform.position = new Vector3 (transform.position.x ,currentHeight ,transform.position.z);
 
 	transform.LookAt (target);
 		

@@ -18,10 +18,10 @@ public class MRo : MonoBehaviour
 		// Tilt is capped at length 1 and then scaled by the physics step. An x acceleration of 0.5
 		// at a 0.02 step gives 0.01, so roll is -0.3, inside the -2 to 8 clamp.
 		float roll = Mathf.Clamp(-dir.x * 30f, -2f, 8f);
-		Quaternion rotation = transform.rotation;
+		Vector3 rotation = transform.eulerAngles;
 		float rotationX = roll;
 		rotation.x = rotationX;
-		transform.rotation = rotation;
+		transform.eulerAngles = rotation;
 	}
 
 	public virtual void Main()

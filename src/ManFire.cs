@@ -132,7 +132,10 @@ public class ManFire : MonoBehaviour {
 				Father.SetActiveRecursively(false);
 				isGround=false;
 			}
-			// Any ground or wall hit, even a harmless one, waits here before the reset checks.
+			// A hit that crashed nothing, such as a bounce at the goal, makes no reset; a crash waits
+			// here before the reset checks.
+			if(Increase ==false)
+				yield break;
 			yield return new WaitForSeconds (3);
 			// Reset to the launch pose unless the stage is won or out of lives; DeadOk tells
 			// RagDollDes to remove the clone.

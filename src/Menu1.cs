@@ -332,7 +332,11 @@ public class Menu1 : MonoBehaviour
 			Menu1.levelgo = 35;
 			Application.LoadLevel("preload");
 		}
-		if (LoadStage.level36go == 1 || Test == testTest) if (GUI.Button(new Rect(this.Button36Pos.x - this.Button1Size.x / (float)2, this.Button36Pos.y - this.Button1Size.y / (float)2, this.Button1Size.x, this.Button1Size.y), "?")) Menu1.levelgo = 36;
+		if (LoadStage.level36go == 1 || Test == testTest) if (GUI.Button(new Rect(this.Button36Pos.x - this.Button1Size.x / (float)2, this.Button36Pos.y - this.Button1Size.y / (float)2, this.Button1Size.x, this.Button1Size.y), "?"))
+		{
+			Menu1.levelgo = 36;
+			Application.LoadLevel("preload");
+		}
 		// This button is always shown, and it leaves levelgo unchanged.
 		if (GUI.Button(new Rect((float)Button37Pos.x - Button1Size.x / (float)2, (float)Button37Pos.y - Button1Size.y / (float)2, (float)Button1Size.x, (float)Button1Size.y), "Menu"))
 		{

@@ -11,12 +11,14 @@ public class SmothFollow : MonoBehaviour {
 		// Follow target and height depend on crash state: closer behind the flying man, higher
 		// over the ragdoll.
 		if(ManFire.Increase ==false){
-		target = GameObject.Find("CamMan").transform;
+		GameObject camMan = GameObject.Find("CamMan");
+		target = camMan ? camMan.transform : null;
 		height=1.87f;
 		}
 		if(ManFire.Increase ==true){
 			height=7;
-			target = GameObject.Find("ManRollCam").transform;
+			GameObject manRollCam = GameObject.Find("ManRollCam");
+			target = manRollCam ? manRollCam.transform : null;
 		}
 		// Find returns nothing if the object is missing; skip the frame.
 		if (!target)

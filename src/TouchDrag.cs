@@ -17,7 +17,7 @@ public class TouchDrag : MonoBehaviour {
 	public int Zpower;
 
 	/// <summary>
-	/// Without obj the script disables itself, so FixedUpdate never runs.
+	/// Without obj the script disables itself, so Update never runs.
 	/// </summary>
 	public void Awake() {
 		if (obj) {
@@ -28,7 +28,7 @@ public class TouchDrag : MonoBehaviour {
 		}
 	}
 
-	public void FixedUpdate() {
+	public void Update() {
 		print(Ok);
 		if (obj) {
 			Camera cam = Camera.main;
@@ -50,7 +50,7 @@ public class TouchDrag : MonoBehaviour {
 						// still moves the other.
 						if (worldPos.z >= ZMinOffset && worldPos.z <= ZMaxOffset) {
 							Vector3 position = oT.position;
-							position.z = worldPos.z * 2;
+							position.z = worldPos.z;
 							oT.position = position;
 						}
 						if (worldPos.x >= MinOffset && worldPos.x <= MaxOffset) {
@@ -59,7 +59,7 @@ public class TouchDrag : MonoBehaviour {
 							oT.position = position;
 						}
 					}
-				} else if (touch.phase == iPhoneTouchPhase.Ended) {
+				} else if (touch.phase == iPhoneTouchPhase.Ended && selected) {
 					selected = false;
 					Ok = true;
 					// Wake the body so physics resumes from the dropped position.

@@ -117,7 +117,7 @@ public class bowarrow : MonoBehaviour {
 		float bowY = bow.position.y;
 		float newX = bowX + (pos.x - bowX) * limit / Vector3.Distance(bow.position, pos);
 		float newY = bowY + (pos.y - bowY) * limit / Vector3.Distance(bow.position, pos);
-		Vector3 clamped = new Vector3(newX, newY, pos_bow.z);
+		Vector3 clamped = new Vector3(newX, newY, pos.z);
 		spher.position = clamped;
 		holder.position = spher.position;
 		if (arrow[i] != null && refer[i] != null) {

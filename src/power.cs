@@ -9,8 +9,8 @@ public class power : MonoBehaviour {
 	}
 	
 	void FixedUpdate () {
-		// GetTouch(0) is read each physics step, whether or not a finger is down.
-		Vector2 touchDeltaPosition = Input.GetTouch(0).deltaPosition;
+		// With no finger down there is no movement to push by.
+		Vector2 touchDeltaPosition = Input.touchCount > 0 ? Input.GetTouch(0).deltaPosition : Vector2.zero;
 		if(TouchDrag.Ok ==true)
 			rigidbody.AddForce (-touchDeltaPosition.x*100,0,-touchDeltaPosition.y*100);
 		print (touchDeltaPosition.x);

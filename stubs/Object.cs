@@ -221,7 +221,7 @@ namespace UnityEngine
 		// Normalised when set: scripts write raw components into it.
 		public Quaternion rotation { get { return turn; } set { turn = value.Normalized(); } }
 
-		public Vector3 eulerAngles { get { return turn.eulerAngles; } }
+		public Vector3 eulerAngles { get { return turn.eulerAngles; } set { turn = Quaternion.Euler(value.x, value.y, value.z); } }
 
 		public Vector3 forward { get { return turn * Vector3.forward; } set { rotation = Quaternion.LookRotation(value, Vector3.up); } }
 

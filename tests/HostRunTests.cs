@@ -25,6 +25,17 @@ public class HostRunTests
 		return go.AddComponent<Camera>();
 	}
 
+	// What the scripts log over some frames.
+	internal static string Logged(int frames)
+	{
+		System.IO.TextWriter stderr = System.Console.Error;
+		System.IO.StringWriter log = new System.IO.StringWriter();
+		System.Console.SetError(log);
+		Scenes.Steps(frames);
+		System.Console.SetError(stderr);
+		return log.ToString();
+	}
+
 	static void Mouse(Vector3 position, bool held)
 	{
 		Input.mousePosition = position;
@@ -100,7 +111,7 @@ public class HostRunTests
 	public void BowNocksPullsWithinMaxAndShootsAtFifteenTimesThePull()
 	{
 		EmptyScene();
-		Camera camera = MainCamera(Vector3.zero, Quaternion.identity);
+		Camera camera = MainCamera(new Vector3(0, 0, -5), Quaternion.identity);
 		GameObject arrow = Scenes.Make("arrow", Vector3.zero), refer = Scenes.Make("refer", Vector3.zero), spher = Scenes.Make("spher", Vector3.zero);
 		arrow.AddComponent<Rigidbody>().useGravity = false;
 		arrow.AddComponent<e>();
@@ -128,6 +139,7 @@ public class HostRunTests
 		Input.mousePosition = pull;
 		Scenes.Finger(pull, TouchPhase.Moved, 1);
 		Assert.Equal(-3, archer.holder.position.y, 3);
+		Assert.Equal(10, archer.holder.position.z, 3);
 		Assert.Equal(-3, bowString.GetComponent<LineRenderer>().positions[1].y, 3);
 		Input.mouseHeld = false;
 		Scenes.Finger(pull, TouchPhase.Ended, 1);
@@ -169,6 +181,7 @@ public class HostRunTests
 		Input.touches = new Touch[0];
 		Assert.Equal(-20, ball.rigidbody.velocity.x, 3);
 		Assert.Equal(-10, ball.rigidbody.velocity.z, 3);
+		Assert.DoesNotContain("Exception", Logged(1));
 	}
 
 	[Fact]
@@ -199,8 +212,8 @@ public class HostRunTests
 		rolled.AddComponent<MRo>();
 		Input.acceleration = new Vector3(0.5f, 0, 0);
 		Host.Step();
-		// A roll of -0.3 written into x, then normalised.
-		Assert.Equal(-0.3f / 1.04403f, rolled.transform.rotation.x, 3);
+		// A roll of -0.3 degrees about x.
+		Assert.Equal(Quaternion.Euler(-0.3f, 0, 0).x, rolled.transform.rotation.x, 5);
 	}
 
 	[Fact]

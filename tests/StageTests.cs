@@ -64,6 +64,10 @@ public class StageTests
 		Assert.True(Scenes.OpenStage(2));
 		Assert.Equal(2, Level1.level);
 		LoadStage.level2go = 0;
+		LoadStage.level36go = 1;
+		Assert.True(Scenes.OpenStage(36));
+		Assert.Equal(36, Level1.level);
+		LoadStage.level36go = 0;
 	}
 
 	[Fact]
@@ -163,6 +167,8 @@ public class StageTests
 	public void LaunchPushesTheManAndHandsOverToTheFlightCamera()
 	{
 		Play();
+		// The aiming camera eases up to its height before the drag.
+		Scenes.Steps(300);
 		GameObject man = Find("V"), camera = Find("Main Camera");
 		Scenes.Finger(Camera.main.WorldToScreenPoint(Find("Launcher").transform.position), TouchPhase.Began, 1);
 		Scenes.Finger(Camera.main.WorldToScreenPoint(new Vector3(-1, -0.1f, -3)), TouchPhase.Moved, 1);
@@ -222,10 +228,15 @@ public class StageTests
 		Assert.NotNull(Find("GoalIn"));
 		Assert.Null(Find("Car"));
 		Assert.Equal("Goal 2/1", Text("Score"));
-		Scenes.Steps(150);
+		Scenes.Steps(50);
+		Scenes.Contact("ground");
+		Scenes.Steps(100);
 		Assert.Null(Find("GoalIn"));
 		Assert.NotNull(Find("Car"));
 		Assert.Null(Find("V").rigidbody);
+		// The bounce on the ground at the goal makes no reset of its own.
+		Scenes.Steps(60);
+		Assert.False(ManFire.DeadOk);
 	}
 
 	[Fact]
@@ -323,6 +334,8 @@ public class StageTests
 	public void CamerasFollowTheManTheLauncherAndTheCrash()
 	{
 		Play();
+		// The aiming camera eases up to its height before the drag.
+		Scenes.Steps(300);
 		Transform man = Find("V").transform, camera = Camera.main.transform;
 		Assert.Equal(man.position.z - 10, camera.position.z, 3);
 		Scenes.Finger(Camera.main.WorldToScreenPoint(Find("Launcher").transform.position), TouchPhase.Began, 1);
@@ -337,6 +350,8 @@ public class StageTests
 		Scenes.Steps(120);
 		Assert.InRange(camera.position.y, 6.5f, 7.5f);
 		Assert.Equal(10, camera.position.z, 1);
+		Find("ManRollCam").SetActiveRecursively(false);
+		Assert.DoesNotContain("Exception", HostRunTests.Logged(1));
 	}
 
 	[Fact]
