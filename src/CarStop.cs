@@ -14,12 +14,11 @@ public GameObject Car;
 	// Update is called once per frame
 	public void Update()
 	{
-		bool Ok3 = true;
 		print(CarStopOk);
 		// Car stays active while CarStopOk is false and is hidden once it becomes true.
 		if (CarStopOk==false)
 		Car.active=true;
-		if (CarStopOk==Ok3)
+		if (CarStopOk==true)
 		Car.active=false;
 	}
 }

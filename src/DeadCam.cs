@@ -17,9 +17,8 @@ public class DeadCam : MonoBehaviour
 	// Update is called once per frame
 	public void Update()
 	{
-		bool OK1 = true;
 // OverOk makes the shake start once, even while ManFire.Increase stays true.
-if (ManFire.Increase==OK1&&OverOk==false)
+if (ManFire.Increase==true&&OverOk==false)
 {
 Debug.Log("FUCK");
 Shake();

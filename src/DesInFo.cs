@@ -55,7 +55,6 @@ private bool Preload;
 	
 	}
 public void OnGUI () {
-bool Ok2 = true;
 GUIUtility.ScaleAroundPivot(scale,Vector2.zero);
 GUI.skin=StartSkin;
 
@@ -67,7 +66,7 @@ GUI.skin=StartSkin;
 			InFo1=true;
 			GUI.skin=StartSkin2;
 			
-			if (InFo1==Ok2)
+			if (InFo1==true)
 			if (des==false)
 			if (GUI.Button (new Rect(Button2Pos.x-Button1Size.x/2,Button2Pos.y-Button1Size.y/2,Button1Size.x,Button1Size.y),""))
 			{

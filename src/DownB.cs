@@ -12,9 +12,8 @@ public class DownB : MonoBehaviour
 	// Update is called once per frame
 	public void Update()
 		{
-		bool Ok = true;
 	int numTouches = Input.touchCount;
-if (numTouches > 0 && GameStart.StartCanGo==Ok) 
+if (numTouches > 0 && GameStart.StartCanGo==true) 
 {
         for(int i = 0; i < numTouches; i++)
         {

@@ -23,14 +23,13 @@ public static bool PauseOk;
 	// Update is called once per frame
 	public void Update()
 	{
-		bool Ok3 = true;
 		// The pause overlay mirrors PauseOk every frame.
-		if (GameButton.PauseOk==Ok3)
+		if (GameButton.PauseOk==true)
 		PauseGui.SetActiveRecursively(true);
 		if (GameButton.PauseOk==false)
 		PauseGui.SetActiveRecursively(false);
 
-		if (GameStart.StartCanGo==Ok3)
+		if (GameStart.StartCanGo==true)
 		{
 			// Pausing is offered only while the game is running and has been neither won nor
 			// failed.

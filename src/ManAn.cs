@@ -71,7 +71,6 @@ public class ManAn : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		bool testTest = true;
 		if (CR_Drag.Fire == false)
 		{
 			if (CR_Drag.DownSit == false)
@@ -79,24 +78,24 @@ public class ManAn : MonoBehaviour
 				animation.CrossFade("idle3", this.IdleBlendTime);
 				animation["idle3"].speed = this.WalkAnimSpeed;
 			}
-			if (CR_Drag.DownSit == testTest)
+			if (CR_Drag.DownSit == true)
 			{
 				animation.CrossFade("idledown", this.IdleBlendTime2);
 				animation["idledown"].speed = this.WalkAnimSpeed;
 			}
 		}
-		if (ManFire.isGround == testTest)
+		if (ManFire.isGround == true)
 		{
 			print("GO");
 			animation.CrossFade("Shot", this.DownBlendTime);
 			animation["Shot"].speed = this.DownAnimSpeed;
 		}
-		if (ManFire.Jump == testTest && ManFire.GameFail == false)
+		if (ManFire.Jump == true && ManFire.GameFail == false)
 		{
 			animation.CrossFade("Jump", this.JumpBlendSpeed);
 			animation["Jump"].speed = this.JumpAnimSpeed;
 		}
-		if (ManFire.GameFail == testTest)
+		if (ManFire.GameFail == true)
 		{
 			animation.CrossFade("Ang", this.AngryBlendTime);
 			animation["Ang"].speed = this.AngryAnimSpeed;
