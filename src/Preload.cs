@@ -16,11 +16,11 @@ public class Preload : MonoBehaviour
 
 	public Vector2 LabelPos = new Vector2(0.5f, 0.5f);
 
-	public Vector2 LabelSize = new Vector2((float)300, (float)800);
+	public Vector2 LabelSize = new Vector2(300f, 800f);
 
 	public Vector2 ButtonPos = new Vector2(0.5f, 0.5f);
 
-	public Vector2 ButtonSize = new Vector2((float)100, (float)40);
+	public Vector2 ButtonSize = new Vector2(100f, 40f);
 
 	public Texture BackGround;
 
@@ -33,7 +33,7 @@ public class Preload : MonoBehaviour
 	public virtual void OnGUI()
 	{
 		GUI.skin = PreLoadSkin;
-		GUI.DrawTexture(new Rect((float)0, (float)0, (float)Screen.width, (float)Screen.height), BackGround);
+		GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), BackGround);
 		// levelgo n opens scene "Level" followed by n, for n from 1 to 36. Any other value,
 		// including the initial 0, matches no line, and the screen stays up. At most one line can
 		// match, because each compares against a different number.
