@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -12,7 +11,7 @@ public class Life : MonoBehaviour
 	public virtual void Update()
 	{
 		// The text is rebuilt every frame from Score.lifeN, so 3 lives shows "Life 3".
-		guiText.text = RuntimeServices.op_Addition("Life ", Score.lifeN.ToString());
+		guiText.text = "Life " + Score.lifeN;
 	}
 
 	public virtual void Main()
