@@ -137,18 +137,18 @@ public class CR_Drag : MonoBehaviour {
 		 			 lastPlanePoint = point;
 		 			
 		 			 // Keeps x within [-2,2] and z within [-5,0]; for example, x 2.7 becomes 2.
-		 			 float speedx = Mathf.Clamp(transform.position.x,-2,2);
+		 			 float x = Mathf.Clamp(transform.position.x,-2,2);
 		 			 
-     				 Vector3 toTheLeft = transform.position;
-      				 toTheLeft.x = speedx;
-      				 transform.position = toTheLeft;
+     				 Vector3 xClamped = transform.position;
+      				 xClamped.x = x;
+      				 transform.position = xClamped;
       				 
       				 
-      				 float speedz = Mathf.Clamp(transform.position.z,-5,0);
+      				 float z = Mathf.Clamp(transform.position.z,-5,0);
 		 			 
-     				 Vector3 toTheLeft2 = transform.position;
-      				 toTheLeft2.z = speedz;
-      				 transform.position = toTheLeft2;
+     				 Vector3 zClamped = transform.position;
+      				 zClamped.z = z;
+      				 transform.position = zClamped;
 		 			 
 			 	}
 			 	}
@@ -172,17 +172,17 @@ public class CR_Drag : MonoBehaviour {
 					FirePosY=transform.position.y;
 			
 			
-					 Vector3 toTheLeft1 = transform.position;
-      				toTheLeft1.x = 0;
-      				 transform.position = toTheLeft1;
+					 Vector3 xReset = transform.position;
+      				xReset.x = 0;
+      				 transform.position = xReset;
       			
-      				 Vector3 toTheLeft22 = transform.position;
-      				toTheLeft22.y = -0.1f;
-      				 transform.position = toTheLeft22;
+      				 Vector3 yReset = transform.position;
+      				yReset.y = -0.1f;
+      				 transform.position = yReset;
       				
-      				 Vector3 toTheLeft3 = transform.position;
-      				toTheLeft3.z = 0;
-					transform.position = toTheLeft3;
+      				 Vector3 zReset = transform.position;
+      				zReset.z = 0;
+					transform.position = zReset;
 			
 			 		ManFire.isGround=true;
 			 		CR_Drag.Fire=true;

@@ -22,11 +22,11 @@ if (numTouches > 0 && GameStart.StartCanGo==true)
            {
   		// Each frame a touch is on the button, y drops by 0.01 within [-1, -0.1]; going from -0.1
   		// to -1 takes 90 frames.
-  		float speed = Mathf.Clamp (transform.position.y-0.01f,-1,-0.1f);
+  		float y = Mathf.Clamp (transform.position.y-0.01f,-1,-0.1f);
    
-      	Vector3 toTheLeft = transform.position;
-      		toTheLeft.y = speed;
-      		transform.position = toTheLeft;	
+      	Vector3 position = transform.position;
+      		position.y = y;
+      		transform.position = position;	
       		}
    }
 }}

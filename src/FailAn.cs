@@ -20,15 +20,15 @@ public class FailAn : MonoBehaviour
 		
 		if (transform.localScale.x<0)
 		{
-		Vector3 toTheLeft = transform.localScale;
-      	toTheLeft.x = 0;
-      	transform.localScale = toTheLeft;	
-      	Vector3 toTheLeft22 = transform.localScale;
-      	toTheLeft22.y = 0;
-      	transform.localScale = toTheLeft22;	
-      	Vector3 toTheLeft3 = transform.localScale;
-      	toTheLeft3.z = 0;
-      	transform.localScale = toTheLeft3;	
+		Vector3 xZeroed = transform.localScale;
+      	xZeroed.x = 0;
+      	transform.localScale = xZeroed;	
+      	Vector3 yZeroed = transform.localScale;
+      	yZeroed.y = 0;
+      	transform.localScale = yZeroed;	
+      	Vector3 zZeroed = transform.localScale;
+      	zZeroed.z = 0;
+      	transform.localScale = zZeroed;	
 		}
 	}
 }

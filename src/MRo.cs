@@ -19,8 +19,7 @@ public class MRo : MonoBehaviour
 		// at a 0.02 step gives 0.01, so roll is -0.3, inside the -2 to 8 clamp.
 		float roll = Mathf.Clamp(-dir.x * 30f, -2f, 8f);
 		Vector3 rotation = transform.eulerAngles;
-		float rotationX = roll;
-		rotation.x = rotationX;
+		rotation.x = roll;
 		transform.eulerAngles = rotation;
 	}
 

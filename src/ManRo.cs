@@ -21,8 +21,8 @@ public class ManRo : MonoBehaviour {
 		dir *= Time.deltaTime;
 		
 		// Raw quaternion component is written, not an angle; the clamp keeps it in -2..8.
-		float a = Mathf.Clamp(-dir.x*30,-2,8);
-		transform.rotation=new Quaternion(a,transform.rotation.y,transform.rotation.z,transform.rotation.w);
+		float roll = Mathf.Clamp(-dir.x*30,-2,8);
+		transform.rotation=new Quaternion(roll,transform.rotation.y,transform.rotation.z,transform.rotation.w);
 	}
 	void Update () {
 		// Dead is consumed here, so the rotation reset happens once per crash.
@@ -32,8 +32,8 @@ public class ManRo : MonoBehaviour {
 		}
 		if(ManFire.Dead ==false ){
 			// Yaw component follows the drag; FirePosRo of 10 gives -1, clamped to -0.5.
-			float a= Mathf.Clamp(-CR_Drag.FirePosRo/10,-0.5f,0.5f);
-			transform.rotation=new Quaternion(transform.rotation.x,a,transform.rotation.z,transform.rotation.w);
+			float yaw= Mathf.Clamp(-CR_Drag.FirePosRo/10,-0.5f,0.5f);
+			transform.rotation=new Quaternion(transform.rotation.x,yaw,transform.rotation.z,transform.rotation.w);
 		}
 	}
 }

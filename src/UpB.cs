@@ -20,9 +20,9 @@ public class UpB : MonoBehaviour {
 				Touch touch = Input.GetTouch (i);	
 				if (UpButton.HitTest (touch.position))
 				{
-					float a = Mathf.Clamp( transform.position.y + 0.01f,-1,-0.1f);
+					float y = Mathf.Clamp( transform.position.y + 0.01f,-1,-0.1f);
 
-					transform.position =new Vector3(transform.position.x ,a ,transform.position.z);
+					transform.position =new Vector3(transform.position.x ,y ,transform.position.z);
 				}								
 			}
 		}
