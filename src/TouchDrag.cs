@@ -3,7 +3,7 @@ using UnityEngine;
 public class TouchDrag : MonoBehaviour {
 	public GameObject obj;
 	private float radius;
-	private Transform oT;
+	private Transform objTransform;
 	private bool selected;
 	[System.NonSerialized]
 	public static bool Ok;
@@ -21,7 +21,7 @@ public class TouchDrag : MonoBehaviour {
 	/// </summary>
 	public void Awake() {
 		if (obj) {
-			oT = obj.transform;
+			objTransform = obj.transform;
 		} else {
 			TouchDrag drag = (TouchDrag)GetComponent(typeof(TouchDrag));
 			drag.enabled = false;
@@ -49,14 +49,14 @@ public class TouchDrag : MonoBehaviour {
 						// Each axis is limited on its own, so a move out of range on one axis
 						// still moves the other.
 						if (worldPos.z >= ZMinOffset && worldPos.z <= ZMaxOffset) {
-							Vector3 position = oT.position;
+							Vector3 position = objTransform.position;
 							position.z = worldPos.z;
-							oT.position = position;
+							objTransform.position = position;
 						}
 						if (worldPos.x >= MinOffset && worldPos.x <= MaxOffset) {
-							Vector3 position = oT.position;
+							Vector3 position = objTransform.position;
 							position.x = worldPos.x;
-							oT.position = position;
+							objTransform.position = position;
 						}
 					}
 				} else if (touch.phase == iPhoneTouchPhase.Ended && selected) {

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 public class ddddd : MonoBehaviour {
-	private Transform @object;
+	private Transform dragged;
 	private Vector3 offSet;
  
 	void Update () {
@@ -10,16 +10,16 @@ public class ddddd : MonoBehaviour {
  
 		if (Input.GetButtonDown("Fire1")) {
 			// Only grabs when nothing is held.
-			if (!@object) {
+			if (!dragged) {
 				RaycastHit hit = new RaycastHit();
 				if(Physics.Raycast(ray, out hit, Mathf.Infinity)) {
-					@object = hit.transform;
-					offSet = @object.position - ray.origin;
+					dragged = hit.transform;
+					offSet = dragged.position - ray.origin;
 				}
 			}
 		}
-		else if (Input.GetButtonUp("Fire1")) @object = null;
+		else if (Input.GetButtonUp("Fire1")) dragged = null;
  
-		if (@object) @object.position = new Vector3(ray.origin.x + offSet.x, @object.position.y, ray.origin.z + offSet.z);
+		if (dragged) dragged.position = new Vector3(ray.origin.x + offSet.x, dragged.position.y, ray.origin.z + offSet.z);
 	}
 }
